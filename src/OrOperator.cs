@@ -1,0 +1,10 @@
+namespace MetadataStore
+{
+    /// <summary>
+    /// Holds for an item when either filter holds.
+    /// </summary>
+    public class OrOperator<T> : IOperator<T> where T : class
+    {
+        public bool Evaluate(IFilter<T> leftValue, IFilter<T> rightValue, T item) => leftValue.Check(item) || rightValue.Check(item);
+    }
+}
